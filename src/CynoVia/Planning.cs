@@ -1,0 +1,13 @@
+using System.Data.SqlClient;
+using System.Windows.Forms;
+
+
+namespace CynoVia
+{
+    class Planning
+    {      
+        public Planning()
+        {
+        }
+    }
+}

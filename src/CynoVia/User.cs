@@ -1,0 +1,9 @@
+namespace CynoVia
+{
+    class User
+    {       
+        public User()
+        {
+        }
+    }
+}
