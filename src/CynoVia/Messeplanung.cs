@@ -42,7 +42,7 @@ namespace CynoVia
         /// </summary>
         internal bool Open()
         {
-            string  strIniFile = Path.GetDirectoryName(Application.ExecutablePath) + "\\Messeplanung.ini";
+            string  strIniFile = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Messeplanung.ini");
 
             _strRoot = IniFile.GetIniFileString (strIniFile, "DIRECTORIES", "ROOT", "");
             _strDSNPattern = IniFile.GetIniFileString(strIniFile, "ODBC", "CONNECTION_AUFTRAG_DB", "");
@@ -59,9 +59,9 @@ namespace CynoVia
                 return false;
             }
 
-            string  folder = _asTemplate ? "\\TPL\\" : "\\DB\\";
+            string  folder = _asTemplate ? "TPL" : "DB";
 
-            _strConnection = "ODBC;" + _strDSNPattern + _strRoot + folder + _strDBName + ".mdb";
+            _strConnection = _strDSNPattern + Path.Combine(_strRoot, folder, _strDBName + ".mdb");
 
             try
             {
@@ -275,7 +275,7 @@ namespace CynoVia
         /// </summary>
         internal bool Open()
         {
-            string  strIniFile = Path.GetDirectoryName(Application.ExecutablePath) + "\\Messeplanung.ini";
+            string  strIniFile = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Messeplanung.ini");
 
             _strRoot = IniFile.GetIniFileString(strIniFile, "DIRECTORIES", "ROOT", "");
             _strDSNName = IniFile.GetIniFileString(strIniFile, "ODBC", "DSN_VERANST_DB", "");
@@ -313,7 +313,7 @@ namespace CynoVia
             {
                 try
                 {
-                    CreateDataSource(ODBC_Drivers.Access2000, this._strDSNName, this._strRoot + "\\DB\\" + this._strDBName + ".mdb");
+                    CreateDataSource(ODBC_Drivers.Access2000, this._strDSNName, Path.Combine(this._strRoot, "DB", this._strDBName + ".mdb"));
 
                     // Create connection object, with the connection string
                     _oConnection = new System.Data.Odbc.OdbcConnection(_strConnection);
