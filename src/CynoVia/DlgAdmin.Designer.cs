@@ -57,8 +57,39 @@ namespace CynoVia
             this.btnFairNew = new System.Windows.Forms.Button();
             this.btnFairChange = new System.Windows.Forms.Button();
             this.btnFairDelete = new System.Windows.Forms.Button();
+            this.lvHallSet = new System.Windows.Forms.ListView();
+            this.tbHallNumber = new System.Windows.Forms.TextBox();
+            this.lblHallNumber = new System.Windows.Forms.Label();
+            this.tbHallName = new System.Windows.Forms.TextBox();
+            this.lblHallName = new System.Windows.Forms.Label();
+            this.tbHallFile = new System.Windows.Forms.TextBox();
+            this.lblHallFile = new System.Windows.Forms.Label();
+            this.tbHallRemark = new System.Windows.Forms.TextBox();
+            this.lblHallRemark = new System.Windows.Forms.Label();
+            this.tbRefX = new System.Windows.Forms.TextBox();
+            this.lblRefX = new System.Windows.Forms.Label();
+            this.tbRefY = new System.Windows.Forms.TextBox();
+            this.lblRefY = new System.Windows.Forms.Label();
+            this.tbAngle = new System.Windows.Forms.TextBox();
+            this.lblAngle = new System.Windows.Forms.Label();
+            this.btnHallNew = new System.Windows.Forms.Button();
+            this.btnHallChange = new System.Windows.Forms.Button();
+            this.btnHallDelete = new System.Windows.Forms.Button();
+            this.lvFairHalls = new System.Windows.Forms.ListView();
+            this.cbHallSet = new System.Windows.Forms.ComboBox();
+            this.lblHallSet = new System.Windows.Forms.Label();
+            this.btnUsageAdd = new System.Windows.Forms.Button();
+            this.cbUsageState = new System.Windows.Forms.ComboBox();
+            this.lblUsageState = new System.Windows.Forms.Label();
+            this.chkWithPrevious = new System.Windows.Forms.CheckBox();
+            this.tbUsageRemark = new System.Windows.Forms.TextBox();
+            this.lblUsageRemark = new System.Windows.Forms.Label();
+            this.btnUsageChange = new System.Windows.Forms.Button();
+            this.btnUsageRemove = new System.Windows.Forms.Button();
             this.tabControl.SuspendLayout();
             this.tabFairs.SuspendLayout();
+            this.tabHallSet.SuspendLayout();
+            this.tabFairHalls.SuspendLayout();
             this.SuspendLayout();
             // tabControl
             this.tabControl.Controls.Add(this.tabFairs);
@@ -72,6 +103,7 @@ namespace CynoVia
             this.tabControl.SelectedIndex = 0;
             this.tabControl.Size = new System.Drawing.Size(784, 501);
             this.tabControl.TabIndex = 0;
+            this.tabControl.SelectedIndexChanged += new System.EventHandler(this.tabControl_SelectedIndexChanged);
             // tabFairs
             this.tabFairs.Controls.Add(this.cbCode);
             this.tabFairs.Controls.Add(this.lblSearchCode);
@@ -213,13 +245,199 @@ namespace CynoVia
             this.btnFairDelete.Text = "Loeschen";
             this.btnFairDelete.Click += new System.EventHandler(this.btnFairDelete_Click);
             // tabHallSet
+            this.tabHallSet.Controls.Add(this.lvHallSet);
+            this.tabHallSet.Controls.Add(this.tbHallNumber);
+            this.tabHallSet.Controls.Add(this.lblHallNumber);
+            this.tabHallSet.Controls.Add(this.tbHallName);
+            this.tabHallSet.Controls.Add(this.lblHallName);
+            this.tabHallSet.Controls.Add(this.tbHallFile);
+            this.tabHallSet.Controls.Add(this.lblHallFile);
+            this.tabHallSet.Controls.Add(this.tbHallRemark);
+            this.tabHallSet.Controls.Add(this.lblHallRemark);
+            this.tabHallSet.Controls.Add(this.tbRefX);
+            this.tabHallSet.Controls.Add(this.lblRefX);
+            this.tabHallSet.Controls.Add(this.tbRefY);
+            this.tabHallSet.Controls.Add(this.lblRefY);
+            this.tabHallSet.Controls.Add(this.tbAngle);
+            this.tabHallSet.Controls.Add(this.lblAngle);
+            this.tabHallSet.Controls.Add(this.btnHallNew);
+            this.tabHallSet.Controls.Add(this.btnHallChange);
+            this.tabHallSet.Controls.Add(this.btnHallDelete);
             this.tabHallSet.Name = "tabHallSet";
             this.tabHallSet.TabIndex = 1;
             this.tabHallSet.Text = "Hallensatz";
+            // lvHallSet
+            this.lvHallSet.Columns.Add("Nr", 50);
+            this.lvHallSet.Columns.Add("Bezeichnung", 200);
+            this.lvHallSet.Columns.Add("Datei", 150);
+            this.lvHallSet.Columns.Add("Bemerkung", 170);
+            this.lvHallSet.Columns.Add("RefX", 60);
+            this.lvHallSet.Columns.Add("RefY", 60);
+            this.lvHallSet.Columns.Add("Winkel", 60);
+            this.lvHallSet.FullRowSelect = true;
+            this.lvHallSet.HideSelection = false;
+            this.lvHallSet.Location = new System.Drawing.Point(8, 8);
+            this.lvHallSet.MultiSelect = false;
+            this.lvHallSet.Name = "lvHallSet";
+            this.lvHallSet.Size = new System.Drawing.Size(755, 300);
+            this.lvHallSet.View = System.Windows.Forms.View.Details;
+            this.lvHallSet.SelectedIndexChanged += new System.EventHandler(this.lvHallSet_SelectedIndexChanged);
+            // tbHallNumber
+            this.tbHallNumber.Location = new System.Drawing.Point(108, 320);
+            this.tbHallNumber.Name = "tbHallNumber";
+            this.tbHallNumber.ReadOnly = true;
+            this.tbHallNumber.Size = new System.Drawing.Size(150, 20);
+            // lblHallNumber
+            this.lblHallNumber.Location = new System.Drawing.Point(8, 323);
+            this.lblHallNumber.Name = "lblHallNumber";
+            this.lblHallNumber.Text = "Nr";
+            // tbHallName
+            this.tbHallName.Location = new System.Drawing.Point(368, 320);
+            this.tbHallName.Name = "tbHallName";
+            this.tbHallName.Size = new System.Drawing.Size(150, 20);
+            // lblHallName
+            this.lblHallName.Location = new System.Drawing.Point(268, 323);
+            this.lblHallName.Name = "lblHallName";
+            this.lblHallName.Text = "Bezeichnung";
+            // tbHallFile
+            this.tbHallFile.Location = new System.Drawing.Point(628, 320);
+            this.tbHallFile.Name = "tbHallFile";
+            this.tbHallFile.Size = new System.Drawing.Size(150, 20);
+            // lblHallFile
+            this.lblHallFile.Location = new System.Drawing.Point(528, 323);
+            this.lblHallFile.Name = "lblHallFile";
+            this.lblHallFile.Text = "Datei";
+            // tbHallRemark
+            this.tbHallRemark.Location = new System.Drawing.Point(108, 348);
+            this.tbHallRemark.Name = "tbHallRemark";
+            this.tbHallRemark.Size = new System.Drawing.Size(150, 20);
+            // lblHallRemark
+            this.lblHallRemark.Location = new System.Drawing.Point(8, 351);
+            this.lblHallRemark.Name = "lblHallRemark";
+            this.lblHallRemark.Text = "Bemerkung";
+            // tbRefX
+            this.tbRefX.Location = new System.Drawing.Point(108, 376);
+            this.tbRefX.Name = "tbRefX";
+            this.tbRefX.Size = new System.Drawing.Size(150, 20);
+            // lblRefX
+            this.lblRefX.Location = new System.Drawing.Point(8, 379);
+            this.lblRefX.Name = "lblRefX";
+            this.lblRefX.Text = "RefX";
+            // tbRefY
+            this.tbRefY.Location = new System.Drawing.Point(368, 376);
+            this.tbRefY.Name = "tbRefY";
+            this.tbRefY.Size = new System.Drawing.Size(150, 20);
+            // lblRefY
+            this.lblRefY.Location = new System.Drawing.Point(268, 379);
+            this.lblRefY.Name = "lblRefY";
+            this.lblRefY.Text = "RefY";
+            // tbAngle
+            this.tbAngle.Location = new System.Drawing.Point(628, 376);
+            this.tbAngle.Name = "tbAngle";
+            this.tbAngle.Size = new System.Drawing.Size(150, 20);
+            // lblAngle
+            this.lblAngle.Location = new System.Drawing.Point(528, 379);
+            this.lblAngle.Name = "lblAngle";
+            this.lblAngle.Text = "Winkel";
+            // btnHallNew
+            this.btnHallNew.Location = new System.Drawing.Point(8, 410);
+            this.btnHallNew.Name = "btnHallNew";
+            this.btnHallNew.Size = new System.Drawing.Size(90, 23);
+            this.btnHallNew.Text = "Neu";
+            this.btnHallNew.Click += new System.EventHandler(this.btnHallNew_Click);
+            // btnHallChange
+            this.btnHallChange.Location = new System.Drawing.Point(104, 410);
+            this.btnHallChange.Name = "btnHallChange";
+            this.btnHallChange.Size = new System.Drawing.Size(90, 23);
+            this.btnHallChange.Text = "Aendern";
+            this.btnHallChange.Click += new System.EventHandler(this.btnHallChange_Click);
+            // btnHallDelete
+            this.btnHallDelete.Location = new System.Drawing.Point(200, 410);
+            this.btnHallDelete.Name = "btnHallDelete";
+            this.btnHallDelete.Size = new System.Drawing.Size(90, 23);
+            this.btnHallDelete.Text = "Loeschen";
+            this.btnHallDelete.Click += new System.EventHandler(this.btnHallDelete_Click);
             // tabFairHalls
+            this.tabFairHalls.Controls.Add(this.lvFairHalls);
+            this.tabFairHalls.Controls.Add(this.cbHallSet);
+            this.tabFairHalls.Controls.Add(this.lblHallSet);
+            this.tabFairHalls.Controls.Add(this.btnUsageAdd);
+            this.tabFairHalls.Controls.Add(this.cbUsageState);
+            this.tabFairHalls.Controls.Add(this.lblUsageState);
+            this.tabFairHalls.Controls.Add(this.chkWithPrevious);
+            this.tabFairHalls.Controls.Add(this.tbUsageRemark);
+            this.tabFairHalls.Controls.Add(this.lblUsageRemark);
+            this.tabFairHalls.Controls.Add(this.btnUsageChange);
+            this.tabFairHalls.Controls.Add(this.btnUsageRemove);
             this.tabFairHalls.Name = "tabFairHalls";
             this.tabFairHalls.TabIndex = 2;
             this.tabFairHalls.Text = "Hallen der Messe";
+            // lvFairHalls
+            this.lvFairHalls.Columns.Add("Nr", 50);
+            this.lvFairHalls.Columns.Add("Bezeichnung", 170);
+            this.lvFairHalls.Columns.Add("Status", 60);
+            this.lvFairHalls.Columns.Add("Start mit Vorveranstaltung", 150);
+            this.lvFairHalls.Columns.Add("Bearbeiter", 90);
+            this.lvFairHalls.Columns.Add("Geaendert", 120);
+            this.lvFairHalls.Columns.Add("Bemerkung", 110);
+            this.lvFairHalls.FullRowSelect = true;
+            this.lvFairHalls.HideSelection = false;
+            this.lvFairHalls.Location = new System.Drawing.Point(8, 8);
+            this.lvFairHalls.MultiSelect = false;
+            this.lvFairHalls.Name = "lvFairHalls";
+            this.lvFairHalls.Size = new System.Drawing.Size(755, 300);
+            this.lvFairHalls.View = System.Windows.Forms.View.Details;
+            this.lvFairHalls.SelectedIndexChanged += new System.EventHandler(this.lvFairHalls_SelectedIndexChanged);
+            // cbHallSet
+            this.cbHallSet.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbHallSet.Location = new System.Drawing.Point(100, 320);
+            this.cbHallSet.Name = "cbHallSet";
+            this.cbHallSet.Size = new System.Drawing.Size(250, 21);
+            // lblHallSet
+            this.lblHallSet.Location = new System.Drawing.Point(8, 323);
+            this.lblHallSet.Name = "lblHallSet";
+            this.lblHallSet.Text = "Halle";
+            // btnUsageAdd
+            this.btnUsageAdd.Location = new System.Drawing.Point(360, 318);
+            this.btnUsageAdd.Name = "btnUsageAdd";
+            this.btnUsageAdd.Size = new System.Drawing.Size(90, 23);
+            this.btnUsageAdd.Text = "Hinzufuegen";
+            this.btnUsageAdd.Click += new System.EventHandler(this.btnUsageAdd_Click);
+            // cbUsageState
+            this.cbUsageState.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbUsageState.Items.AddRange(new object[] {"JCAD", "JAR", "MOD", "DEL", "NEW"});
+            this.cbUsageState.Location = new System.Drawing.Point(100, 355);
+            this.cbUsageState.Name = "cbUsageState";
+            this.cbUsageState.Size = new System.Drawing.Size(100, 21);
+            // lblUsageState
+            this.lblUsageState.Location = new System.Drawing.Point(8, 358);
+            this.lblUsageState.Name = "lblUsageState";
+            this.lblUsageState.Text = "Status";
+            // chkWithPrevious
+            this.chkWithPrevious.AutoSize = true;
+            this.chkWithPrevious.Location = new System.Drawing.Point(220, 357);
+            this.chkWithPrevious.Name = "chkWithPrevious";
+            this.chkWithPrevious.Text = "Start mit Vorveranstaltung";
+            // tbUsageRemark
+            this.tbUsageRemark.Location = new System.Drawing.Point(100, 383);
+            this.tbUsageRemark.Name = "tbUsageRemark";
+            this.tbUsageRemark.Size = new System.Drawing.Size(400, 20);
+            // lblUsageRemark
+            this.lblUsageRemark.Location = new System.Drawing.Point(8, 386);
+            this.lblUsageRemark.Name = "lblUsageRemark";
+            this.lblUsageRemark.Text = "Bemerkung";
+            // btnUsageChange
+            this.btnUsageChange.Location = new System.Drawing.Point(8, 420);
+            this.btnUsageChange.Name = "btnUsageChange";
+            this.btnUsageChange.Size = new System.Drawing.Size(90, 23);
+            this.btnUsageChange.Text = "Aendern";
+            this.btnUsageChange.Click += new System.EventHandler(this.btnUsageChange_Click);
+            // btnUsageRemove
+            this.btnUsageRemove.Location = new System.Drawing.Point(104, 420);
+            this.btnUsageRemove.Name = "btnUsageRemove";
+            this.btnUsageRemove.Size = new System.Drawing.Size(90, 23);
+            this.btnUsageRemove.Text = "Entfernen";
+            this.btnUsageRemove.Click += new System.EventHandler(this.btnUsageRemove_Click);
             // tabFeatures
             this.tabFeatures.Name = "tabFeatures";
             this.tabFeatures.TabIndex = 3;
@@ -239,6 +457,10 @@ namespace CynoVia
             this.tabControl.ResumeLayout(false);
             this.tabFairs.ResumeLayout(false);
             this.tabFairs.PerformLayout();
+            this.tabHallSet.ResumeLayout(false);
+            this.tabHallSet.PerformLayout();
+            this.tabFairHalls.ResumeLayout(false);
+            this.tabFairHalls.PerformLayout();
             this.ResumeLayout(false);
 
         }
@@ -274,5 +496,34 @@ namespace CynoVia
         private System.Windows.Forms.Button btnFairNew;
         private System.Windows.Forms.Button btnFairChange;
         private System.Windows.Forms.Button btnFairDelete;
+        private System.Windows.Forms.ListView lvHallSet;
+        private System.Windows.Forms.TextBox tbHallNumber;
+        private System.Windows.Forms.Label lblHallNumber;
+        private System.Windows.Forms.TextBox tbHallName;
+        private System.Windows.Forms.Label lblHallName;
+        private System.Windows.Forms.TextBox tbHallFile;
+        private System.Windows.Forms.Label lblHallFile;
+        private System.Windows.Forms.TextBox tbHallRemark;
+        private System.Windows.Forms.Label lblHallRemark;
+        private System.Windows.Forms.TextBox tbRefX;
+        private System.Windows.Forms.Label lblRefX;
+        private System.Windows.Forms.TextBox tbRefY;
+        private System.Windows.Forms.Label lblRefY;
+        private System.Windows.Forms.TextBox tbAngle;
+        private System.Windows.Forms.Label lblAngle;
+        private System.Windows.Forms.Button btnHallNew;
+        private System.Windows.Forms.Button btnHallChange;
+        private System.Windows.Forms.Button btnHallDelete;
+        private System.Windows.Forms.ListView lvFairHalls;
+        private System.Windows.Forms.ComboBox cbHallSet;
+        private System.Windows.Forms.Label lblHallSet;
+        private System.Windows.Forms.Button btnUsageAdd;
+        private System.Windows.Forms.ComboBox cbUsageState;
+        private System.Windows.Forms.Label lblUsageState;
+        private System.Windows.Forms.CheckBox chkWithPrevious;
+        private System.Windows.Forms.TextBox tbUsageRemark;
+        private System.Windows.Forms.Label lblUsageRemark;
+        private System.Windows.Forms.Button btnUsageChange;
+        private System.Windows.Forms.Button btnUsageRemove;
     }
 }

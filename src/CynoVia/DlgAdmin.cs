@@ -8,6 +8,7 @@ namespace CynoVia
     internal partial class DlgAdmin : Form
     {
         private FairsDB _oFairsDB;
+        private List<Hall> _lHallSet = new List<Hall>();
 
         internal DlgAdmin()
         {
@@ -53,6 +54,25 @@ namespace CynoVia
             cb.Items.Clear();
             cb.Items.AddRange(strItems);
             cb.Text = strText;
+        }
+
+        // fill the chosen tab from the database
+        private void tabControl_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (tabControl.SelectedTab == tabHallSet)
+                ShowHallSet();
+            else if (tabControl.SelectedTab == tabFairHalls)
+                ShowFairHalls();
+        }
+
+        // current fair from tab Messen, null with message if none
+        private Fair CurrentFair()
+        {
+            Fair oFair = PlanningManager.theManager().getCurrentFair();
+            if (oFair._lIDNr != 0)
+                return oFair;
+            MessageBox.Show("Keine Messe ausgewaehlt (Reiter Messen)");
+            return null;
         }
 
         #region tab Messen
@@ -173,6 +193,171 @@ namespace CynoVia
             _oFairsDB.DeleteFair(oFair);
             PlanningManager.theManager().setCurrentFair(null);
             ShowFairs("", "");
+        }
+
+        #endregion
+
+        #region tab Hallensatz
+
+        private void ShowHallSet()
+        {
+            FillList(lvHallSet, _oFairsDB.RetrieveHallSet(), oHall => new string[] { oHall._strNumber, oHall._strName,
+                oHall._strFileName, oHall._strRemark, oHall._dRefX.ToString(), oHall._dRefY.ToString(), oHall._dAngle.ToString() });
+        }
+
+        private void lvHallSet_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Hall oHall = Chosen<Hall>(lvHallSet, null);
+            if (oHall == null)
+                return;
+            tbHallNumber.Text = oHall._strNumber;
+            tbHallName.Text = oHall._strName;
+            tbHallFile.Text = oHall._strFileName;
+            tbHallRemark.Text = oHall._strRemark;
+            tbRefX.Text = oHall._dRefX.ToString();
+            tbRefY.Text = oHall._dRefY.ToString();
+            tbAngle.Text = oHall._dAngle.ToString();
+        }
+
+        // number of a field, empty is 0
+        private static bool ParseNumber(TextBox tb, out double d)
+        {
+            d = 0.0;
+            return tb.Text.Trim().Length == 0 || double.TryParse(tb.Text, out d);
+        }
+
+        // read the fields into a hall, false with message if a number is wrong
+        private bool ReadHall(Hall oHall)
+        {
+            double dRefX, dRefY, dAngle;
+            if (!ParseNumber(tbRefX, out dRefX) || !ParseNumber(tbRefY, out dRefY) || !ParseNumber(tbAngle, out dAngle))
+            {
+                MessageBox.Show("RefX, RefY und Winkel muessen Zahlen sein");
+                return false;
+            }
+            oHall._strName = tbHallName.Text;
+            oHall._strFileName = tbHallFile.Text;
+            oHall._strRemark = tbHallRemark.Text;
+            oHall._dRefX = dRefX;
+            oHall._dRefY = dRefY;
+            oHall._dAngle = dAngle;
+            return true;
+        }
+
+        private void btnHallNew_Click(object sender, EventArgs e)
+        {
+            Hall oHall = new Hall();
+            if (tbHallName.Text.Length == 0)
+            {
+                MessageBox.Show("Bezeichnung muss angegeben werden");
+                return;
+            }
+            if (!ReadHall(oHall))
+                return;
+            oHall._strNumber = _oFairsDB.GenerateNewHallNumber();
+            _oFairsDB.InsertHall(oHall);
+            tbHallNumber.Text = oHall._strNumber;
+            ShowHallSet();
+        }
+
+        private void btnHallChange_Click(object sender, EventArgs e)
+        {
+            Hall oHall = Chosen<Hall>(lvHallSet, "Keine Halle ausgewaehlt");
+            if (oHall == null || !ReadHall(oHall))
+                return;
+            _oFairsDB.UpdateHall(oHall);
+            ShowHallSet();
+        }
+
+        // delete hall from hall set, asking if fairs use it
+        private void btnHallDelete_Click(object sender, EventArgs e)
+        {
+            Hall oHall = Chosen<Hall>(lvHallSet, "Keine Halle ausgewaehlt");
+            if (oHall == null)
+                return;
+            int nUsages = _oFairsDB.RetrieveHallUsages(oHall._strNumber).Count;
+            if (nUsages > 0 && MessageBox.Show("Halle " + oHall._strNumber + " wird von " + nUsages + " Messen verwendet. Trotzdem loeschen?",
+                "Halle loeschen", MessageBoxButtons.YesNo) != DialogResult.Yes)
+                return;
+            _oFairsDB.DeleteHall(oHall);
+            ShowHallSet();
+        }
+
+        #endregion
+
+        #region tab Hallen der Messe
+
+        private void ShowFairHalls()
+        {
+            _lHallSet = new List<Hall>(_oFairsDB.RetrieveHallSet());
+            cbHallSet.Items.Clear();
+            foreach (Hall oHall in _lHallSet)
+                cbHallSet.Items.Add(oHall._strNumber + " " + oHall._strName);
+            lvFairHalls.Items.Clear();
+            Fair oFair = CurrentFair();
+            if (oFair == null)
+                return;
+            FillList(lvFairHalls, _oFairsDB.RetrieveHalls(oFair._lIDNr), oHall => new string[] { oHall._strNumber, oHall._strName,
+                oHall._strState, oHall._bWithPrevious ? "Ja" : "Nein", oHall._strUser, oHall._dateLastModified.ToString(), oHall._strRemark });
+        }
+
+        private void lvFairHalls_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Hall oHall = Chosen<Hall>(lvFairHalls, null);
+            if (oHall == null)
+                return;
+            cbUsageState.SelectedItem = oHall._strState;
+            chkWithPrevious.Checked = oHall._bWithPrevious;
+            tbUsageRemark.Text = oHall._strRemark;
+        }
+
+        // add hall of the hall set to the current fair
+        private void btnUsageAdd_Click(object sender, EventArgs e)
+        {
+            Fair oFair = CurrentFair();
+            if (oFair == null)
+                return;
+            if (cbHallSet.SelectedIndex < 0)
+            {
+                MessageBox.Show("Keine Halle ausgewaehlt");
+                return;
+            }
+            string strNumber = _lHallSet[cbHallSet.SelectedIndex]._strNumber;
+            if (_oFairsDB.RetrieveHallUsage(oFair._lIDNr, strNumber) != null)
+            {
+                MessageBox.Show("Halle " + strNumber + " ist der Messe bereits zugeordnet");
+                return;
+            }
+            Hall oHall = _oFairsDB.RetrieveHall(strNumber);
+            oHall._lIDNr = oFair._lIDNr;
+            oHall._strState = "NEW";
+            oHall._strUser = Environment.UserName;
+            oHall._dateLastModified = DateTime.Now;
+            _oFairsDB.InsertHallUsage(oHall);
+            ShowFairHalls();
+        }
+
+        private void btnUsageChange_Click(object sender, EventArgs e)
+        {
+            Hall oHall = Chosen<Hall>(lvFairHalls, "Keine Halle der Messe ausgewaehlt");
+            if (oHall == null)
+                return;
+            oHall._strState = cbUsageState.Text;
+            oHall._bWithPrevious = chkWithPrevious.Checked;
+            oHall._strRemark = tbUsageRemark.Text;
+            oHall._strUser = Environment.UserName;
+            oHall._dateLastModified = DateTime.Now;
+            _oFairsDB.UpdateHallUsage(oHall);
+            ShowFairHalls();
+        }
+
+        private void btnUsageRemove_Click(object sender, EventArgs e)
+        {
+            Hall oHall = Chosen<Hall>(lvFairHalls, "Keine Halle der Messe ausgewaehlt");
+            if (oHall == null)
+                return;
+            _oFairsDB.DeleteHallUsage(oHall);
+            ShowFairHalls();
         }
 
         #endregion
