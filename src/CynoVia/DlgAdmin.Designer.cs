@@ -86,10 +86,34 @@ namespace CynoVia
             this.lblUsageRemark = new System.Windows.Forms.Label();
             this.btnUsageChange = new System.Windows.Forms.Button();
             this.btnUsageRemove = new System.Windows.Forms.Button();
+            this.chkFeatureDefault = new System.Windows.Forms.CheckBox();
+            this.lvFeatures = new System.Windows.Forms.ListView();
+            this.tbFeatureName = new System.Windows.Forms.TextBox();
+            this.lblFeatureName = new System.Windows.Forms.Label();
+            this.tbFeatureSymbol = new System.Windows.Forms.TextBox();
+            this.lblFeatureSymbol = new System.Windows.Forms.Label();
+            this.tbFeaturePlacing = new System.Windows.Forms.TextBox();
+            this.lblFeaturePlacing = new System.Windows.Forms.Label();
+            this.btnFeatureNew = new System.Windows.Forms.Button();
+            this.btnFeatureChange = new System.Windows.Forms.Button();
+            this.btnFeatureDelete = new System.Windows.Forms.Button();
+            this.chkAreaDefault = new System.Windows.Forms.CheckBox();
+            this.lvAreaOptions = new System.Windows.Forms.ListView();
+            this.tbAreaState = new System.Windows.Forms.TextBox();
+            this.lblAreaState = new System.Windows.Forms.Label();
+            this.tbAreaColor = new System.Windows.Forms.TextBox();
+            this.lblAreaColor = new System.Windows.Forms.Label();
+            this.tbAreaHatch = new System.Windows.Forms.TextBox();
+            this.lblAreaHatch = new System.Windows.Forms.Label();
+            this.btnAreaNew = new System.Windows.Forms.Button();
+            this.btnAreaChange = new System.Windows.Forms.Button();
+            this.btnAreaDelete = new System.Windows.Forms.Button();
             this.tabControl.SuspendLayout();
             this.tabFairs.SuspendLayout();
             this.tabHallSet.SuspendLayout();
             this.tabFairHalls.SuspendLayout();
+            this.tabFeatures.SuspendLayout();
+            this.tabAreaOptions.SuspendLayout();
             this.SuspendLayout();
             // tabControl
             this.tabControl.Controls.Add(this.tabFairs);
@@ -439,13 +463,155 @@ namespace CynoVia
             this.btnUsageRemove.Text = "Entfernen";
             this.btnUsageRemove.Click += new System.EventHandler(this.btnUsageRemove_Click);
             // tabFeatures
+            this.tabFeatures.Controls.Add(this.chkFeatureDefault);
+            this.tabFeatures.Controls.Add(this.lvFeatures);
+            this.tabFeatures.Controls.Add(this.tbFeatureName);
+            this.tabFeatures.Controls.Add(this.lblFeatureName);
+            this.tabFeatures.Controls.Add(this.tbFeatureSymbol);
+            this.tabFeatures.Controls.Add(this.lblFeatureSymbol);
+            this.tabFeatures.Controls.Add(this.tbFeaturePlacing);
+            this.tabFeatures.Controls.Add(this.lblFeaturePlacing);
+            this.tabFeatures.Controls.Add(this.btnFeatureNew);
+            this.tabFeatures.Controls.Add(this.btnFeatureChange);
+            this.tabFeatures.Controls.Add(this.btnFeatureDelete);
             this.tabFeatures.Name = "tabFeatures";
             this.tabFeatures.TabIndex = 3;
             this.tabFeatures.Text = "Ausstattungen";
+            // chkFeatureDefault
+            this.chkFeatureDefault.AutoSize = true;
+            this.chkFeatureDefault.Location = new System.Drawing.Point(8, 10);
+            this.chkFeatureDefault.Name = "chkFeatureDefault";
+            this.chkFeatureDefault.Text = "Vorgabe fuer alle Messen";
+            this.chkFeatureDefault.CheckedChanged += new System.EventHandler(this.chkFeatureDefault_CheckedChanged);
+            // lvFeatures
+            this.lvFeatures.Columns.Add("Ausstattung", 200);
+            this.lvFeatures.Columns.Add("Symbol", 200);
+            this.lvFeatures.Columns.Add("Position", 200);
+            this.lvFeatures.FullRowSelect = true;
+            this.lvFeatures.HideSelection = false;
+            this.lvFeatures.Location = new System.Drawing.Point(8, 35);
+            this.lvFeatures.MultiSelect = false;
+            this.lvFeatures.Name = "lvFeatures";
+            this.lvFeatures.Size = new System.Drawing.Size(755, 280);
+            this.lvFeatures.View = System.Windows.Forms.View.Details;
+            this.lvFeatures.SelectedIndexChanged += new System.EventHandler(this.lvFeatures_SelectedIndexChanged);
+            // tbFeatureName
+            this.tbFeatureName.Location = new System.Drawing.Point(108, 330);
+            this.tbFeatureName.Name = "tbFeatureName";
+            this.tbFeatureName.Size = new System.Drawing.Size(150, 20);
+            // lblFeatureName
+            this.lblFeatureName.Location = new System.Drawing.Point(8, 333);
+            this.lblFeatureName.Name = "lblFeatureName";
+            this.lblFeatureName.Text = "Ausstattung";
+            // tbFeatureSymbol
+            this.tbFeatureSymbol.Location = new System.Drawing.Point(368, 330);
+            this.tbFeatureSymbol.Name = "tbFeatureSymbol";
+            this.tbFeatureSymbol.Size = new System.Drawing.Size(150, 20);
+            // lblFeatureSymbol
+            this.lblFeatureSymbol.Location = new System.Drawing.Point(268, 333);
+            this.lblFeatureSymbol.Name = "lblFeatureSymbol";
+            this.lblFeatureSymbol.Text = "Symbol";
+            // tbFeaturePlacing
+            this.tbFeaturePlacing.Location = new System.Drawing.Point(628, 330);
+            this.tbFeaturePlacing.Name = "tbFeaturePlacing";
+            this.tbFeaturePlacing.Size = new System.Drawing.Size(150, 20);
+            // lblFeaturePlacing
+            this.lblFeaturePlacing.Location = new System.Drawing.Point(528, 333);
+            this.lblFeaturePlacing.Name = "lblFeaturePlacing";
+            this.lblFeaturePlacing.Text = "Position";
+            // btnFeatureNew
+            this.btnFeatureNew.Location = new System.Drawing.Point(8, 370);
+            this.btnFeatureNew.Name = "btnFeatureNew";
+            this.btnFeatureNew.Size = new System.Drawing.Size(90, 23);
+            this.btnFeatureNew.Text = "Neu";
+            this.btnFeatureNew.Click += new System.EventHandler(this.btnFeatureNew_Click);
+            // btnFeatureChange
+            this.btnFeatureChange.Location = new System.Drawing.Point(104, 370);
+            this.btnFeatureChange.Name = "btnFeatureChange";
+            this.btnFeatureChange.Size = new System.Drawing.Size(90, 23);
+            this.btnFeatureChange.Text = "Aendern";
+            this.btnFeatureChange.Click += new System.EventHandler(this.btnFeatureChange_Click);
+            // btnFeatureDelete
+            this.btnFeatureDelete.Location = new System.Drawing.Point(200, 370);
+            this.btnFeatureDelete.Name = "btnFeatureDelete";
+            this.btnFeatureDelete.Size = new System.Drawing.Size(90, 23);
+            this.btnFeatureDelete.Text = "Loeschen";
+            this.btnFeatureDelete.Click += new System.EventHandler(this.btnFeatureDelete_Click);
             // tabAreaOptions
+            this.tabAreaOptions.Controls.Add(this.chkAreaDefault);
+            this.tabAreaOptions.Controls.Add(this.lvAreaOptions);
+            this.tabAreaOptions.Controls.Add(this.tbAreaState);
+            this.tabAreaOptions.Controls.Add(this.lblAreaState);
+            this.tabAreaOptions.Controls.Add(this.tbAreaColor);
+            this.tabAreaOptions.Controls.Add(this.lblAreaColor);
+            this.tabAreaOptions.Controls.Add(this.tbAreaHatch);
+            this.tabAreaOptions.Controls.Add(this.lblAreaHatch);
+            this.tabAreaOptions.Controls.Add(this.btnAreaNew);
+            this.tabAreaOptions.Controls.Add(this.btnAreaChange);
+            this.tabAreaOptions.Controls.Add(this.btnAreaDelete);
             this.tabAreaOptions.Name = "tabAreaOptions";
             this.tabAreaOptions.TabIndex = 4;
             this.tabAreaOptions.Text = "Flaechendarstellung";
+            // chkAreaDefault
+            this.chkAreaDefault.AutoSize = true;
+            this.chkAreaDefault.Location = new System.Drawing.Point(8, 10);
+            this.chkAreaDefault.Name = "chkAreaDefault";
+            this.chkAreaDefault.Text = "Vorgabe fuer alle Messen";
+            this.chkAreaDefault.CheckedChanged += new System.EventHandler(this.chkAreaDefault_CheckedChanged);
+            // lvAreaOptions
+            this.lvAreaOptions.Columns.Add("Standstatus", 200);
+            this.lvAreaOptions.Columns.Add("Farbe", 100);
+            this.lvAreaOptions.Columns.Add("Schraffur", 200);
+            this.lvAreaOptions.FullRowSelect = true;
+            this.lvAreaOptions.HideSelection = false;
+            this.lvAreaOptions.Location = new System.Drawing.Point(8, 35);
+            this.lvAreaOptions.MultiSelect = false;
+            this.lvAreaOptions.Name = "lvAreaOptions";
+            this.lvAreaOptions.Size = new System.Drawing.Size(755, 280);
+            this.lvAreaOptions.View = System.Windows.Forms.View.Details;
+            this.lvAreaOptions.SelectedIndexChanged += new System.EventHandler(this.lvAreaOptions_SelectedIndexChanged);
+            // tbAreaState
+            this.tbAreaState.Location = new System.Drawing.Point(108, 330);
+            this.tbAreaState.Name = "tbAreaState";
+            this.tbAreaState.Size = new System.Drawing.Size(150, 20);
+            // lblAreaState
+            this.lblAreaState.Location = new System.Drawing.Point(8, 333);
+            this.lblAreaState.Name = "lblAreaState";
+            this.lblAreaState.Text = "Standstatus";
+            // tbAreaColor
+            this.tbAreaColor.Location = new System.Drawing.Point(368, 330);
+            this.tbAreaColor.Name = "tbAreaColor";
+            this.tbAreaColor.Size = new System.Drawing.Size(150, 20);
+            // lblAreaColor
+            this.lblAreaColor.Location = new System.Drawing.Point(268, 333);
+            this.lblAreaColor.Name = "lblAreaColor";
+            this.lblAreaColor.Text = "Farbe";
+            // tbAreaHatch
+            this.tbAreaHatch.Location = new System.Drawing.Point(628, 330);
+            this.tbAreaHatch.Name = "tbAreaHatch";
+            this.tbAreaHatch.Size = new System.Drawing.Size(150, 20);
+            // lblAreaHatch
+            this.lblAreaHatch.Location = new System.Drawing.Point(528, 333);
+            this.lblAreaHatch.Name = "lblAreaHatch";
+            this.lblAreaHatch.Text = "Schraffur";
+            // btnAreaNew
+            this.btnAreaNew.Location = new System.Drawing.Point(8, 370);
+            this.btnAreaNew.Name = "btnAreaNew";
+            this.btnAreaNew.Size = new System.Drawing.Size(90, 23);
+            this.btnAreaNew.Text = "Neu";
+            this.btnAreaNew.Click += new System.EventHandler(this.btnAreaNew_Click);
+            // btnAreaChange
+            this.btnAreaChange.Location = new System.Drawing.Point(104, 370);
+            this.btnAreaChange.Name = "btnAreaChange";
+            this.btnAreaChange.Size = new System.Drawing.Size(90, 23);
+            this.btnAreaChange.Text = "Aendern";
+            this.btnAreaChange.Click += new System.EventHandler(this.btnAreaChange_Click);
+            // btnAreaDelete
+            this.btnAreaDelete.Location = new System.Drawing.Point(200, 370);
+            this.btnAreaDelete.Name = "btnAreaDelete";
+            this.btnAreaDelete.Size = new System.Drawing.Size(90, 23);
+            this.btnAreaDelete.Text = "Loeschen";
+            this.btnAreaDelete.Click += new System.EventHandler(this.btnAreaDelete_Click);
             // DlgAdmin
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -461,6 +627,10 @@ namespace CynoVia
             this.tabHallSet.PerformLayout();
             this.tabFairHalls.ResumeLayout(false);
             this.tabFairHalls.PerformLayout();
+            this.tabFeatures.ResumeLayout(false);
+            this.tabFeatures.PerformLayout();
+            this.tabAreaOptions.ResumeLayout(false);
+            this.tabAreaOptions.PerformLayout();
             this.ResumeLayout(false);
 
         }
@@ -525,5 +695,27 @@ namespace CynoVia
         private System.Windows.Forms.Label lblUsageRemark;
         private System.Windows.Forms.Button btnUsageChange;
         private System.Windows.Forms.Button btnUsageRemove;
+        private System.Windows.Forms.CheckBox chkFeatureDefault;
+        private System.Windows.Forms.ListView lvFeatures;
+        private System.Windows.Forms.TextBox tbFeatureName;
+        private System.Windows.Forms.Label lblFeatureName;
+        private System.Windows.Forms.TextBox tbFeatureSymbol;
+        private System.Windows.Forms.Label lblFeatureSymbol;
+        private System.Windows.Forms.TextBox tbFeaturePlacing;
+        private System.Windows.Forms.Label lblFeaturePlacing;
+        private System.Windows.Forms.Button btnFeatureNew;
+        private System.Windows.Forms.Button btnFeatureChange;
+        private System.Windows.Forms.Button btnFeatureDelete;
+        private System.Windows.Forms.CheckBox chkAreaDefault;
+        private System.Windows.Forms.ListView lvAreaOptions;
+        private System.Windows.Forms.TextBox tbAreaState;
+        private System.Windows.Forms.Label lblAreaState;
+        private System.Windows.Forms.TextBox tbAreaColor;
+        private System.Windows.Forms.Label lblAreaColor;
+        private System.Windows.Forms.TextBox tbAreaHatch;
+        private System.Windows.Forms.Label lblAreaHatch;
+        private System.Windows.Forms.Button btnAreaNew;
+        private System.Windows.Forms.Button btnAreaChange;
+        private System.Windows.Forms.Button btnAreaDelete;
     }
 }

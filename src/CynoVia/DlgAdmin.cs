@@ -63,6 +63,10 @@ namespace CynoVia
                 ShowHallSet();
             else if (tabControl.SelectedTab == tabFairHalls)
                 ShowFairHalls();
+            else if (tabControl.SelectedTab == tabFeatures)
+                ShowFeatures();
+            else if (tabControl.SelectedTab == tabAreaOptions)
+                ShowAreaOptions();
         }
 
         // current fair from tab Messen, null with message if none
@@ -73,6 +77,22 @@ namespace CynoVia
                 return oFair;
             MessageBox.Show("Keine Messe ausgewaehlt (Reiter Messen)");
             return null;
+        }
+
+        // IDNr a tab works on: 0 for the defaults of all fairs, else the current fair's, -1 if none
+        private long OptionsIDNr(CheckBox chkDefault)
+        {
+            if (chkDefault.Checked)
+                return 0;
+            Fair oFair = CurrentFair();
+            return oFair == null ? -1 : oFair._lIDNr;
+        }
+
+        // true if no fair uses it or the user wants to delete it anyway
+        private static bool ConfirmDelete(string strWhat, int nUsages)
+        {
+            return nUsages == 0 || MessageBox.Show(strWhat + " wird von " + nUsages + " Messen verwendet. Trotzdem loeschen?",
+                "Loeschen", MessageBoxButtons.YesNo) == DialogResult.Yes;
         }
 
         #region tab Messen
@@ -275,9 +295,7 @@ namespace CynoVia
             Hall oHall = Chosen<Hall>(lvHallSet, "Keine Halle ausgewaehlt");
             if (oHall == null)
                 return;
-            int nUsages = _oFairsDB.RetrieveHallUsages(oHall._strNumber).Count;
-            if (nUsages > 0 && MessageBox.Show("Halle " + oHall._strNumber + " wird von " + nUsages + " Messen verwendet. Trotzdem loeschen?",
-                "Halle loeschen", MessageBoxButtons.YesNo) != DialogResult.Yes)
+            if (!ConfirmDelete("Halle " + oHall._strNumber, _oFairsDB.RetrieveHallUsages(oHall._strNumber).Count))
                 return;
             _oFairsDB.DeleteHall(oHall);
             ShowHallSet();
@@ -358,6 +376,169 @@ namespace CynoVia
                 return;
             _oFairsDB.DeleteHallUsage(oHall);
             ShowFairHalls();
+        }
+
+        #endregion
+
+        #region tab Ausstattungen
+
+        private void ShowFeatures()
+        {
+            lvFeatures.Items.Clear();
+            long lIDNr = OptionsIDNr(chkFeatureDefault);
+            if (lIDNr < 0)
+                return;
+            FillList(lvFeatures, _oFairsDB.RetrieveFeatures(lIDNr), oFeature => new string[] { oFeature._strName,
+                oFeature._strSymbol, oFeature._strPlacing });
+        }
+
+        private void chkFeatureDefault_CheckedChanged(object sender, EventArgs e)
+        {
+            ShowFeatures();
+        }
+
+        private void lvFeatures_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            StandFeature oFeature = Chosen<StandFeature>(lvFeatures, null);
+            if (oFeature == null)
+                return;
+            tbFeatureName.Text = oFeature._strName;
+            tbFeatureSymbol.Text = oFeature._strSymbol;
+            tbFeaturePlacing.Text = oFeature._strPlacing;
+        }
+
+        private void btnFeatureNew_Click(object sender, EventArgs e)
+        {
+            long lIDNr = OptionsIDNr(chkFeatureDefault);
+            if (lIDNr < 0)
+                return;
+            if (tbFeatureName.Text.Length == 0)
+            {
+                MessageBox.Show("Ausstattung muss angegeben werden");
+                return;
+            }
+            if (_oFairsDB.RetrieveFeature(lIDNr, tbFeatureName.Text) != null)
+            {
+                MessageBox.Show("Ausstattung " + tbFeatureName.Text + " existiert bereits");
+                return;
+            }
+            StandFeature oFeature = new StandFeature();
+            oFeature._lIDNr = lIDNr;
+            oFeature._strName = tbFeatureName.Text;
+            oFeature._strSymbol = tbFeatureSymbol.Text;
+            oFeature._strPlacing = tbFeaturePlacing.Text;
+            _oFairsDB.InsertFeature(oFeature);
+            ShowFeatures();
+        }
+
+        private void btnFeatureChange_Click(object sender, EventArgs e)
+        {
+            StandFeature oFeature = Chosen<StandFeature>(lvFeatures, "Keine Ausstattung ausgewaehlt");
+            if (oFeature == null)
+                return;
+            oFeature._strSymbol = tbFeatureSymbol.Text;
+            oFeature._strPlacing = tbFeaturePlacing.Text;
+            _oFairsDB.UpdateFeature(oFeature);
+            ShowFeatures();
+        }
+
+        // delete feature, asking if fairs use a default
+        private void btnFeatureDelete_Click(object sender, EventArgs e)
+        {
+            StandFeature oFeature = Chosen<StandFeature>(lvFeatures, "Keine Ausstattung ausgewaehlt");
+            if (oFeature == null || !ConfirmDelete("Ausstattung " + oFeature._strName,
+                oFeature._lIDNr == 0 ? _oFairsDB.RetrieveFeatureUsages(oFeature._strName).Count : 0))
+                return;
+            _oFairsDB.DeleteFeature(oFeature);
+            ShowFeatures();
+        }
+
+        #endregion
+
+        #region tab Flaechendarstellung
+
+        private void ShowAreaOptions()
+        {
+            lvAreaOptions.Items.Clear();
+            long lIDNr = OptionsIDNr(chkAreaDefault);
+            if (lIDNr < 0)
+                return;
+            FillList(lvAreaOptions, _oFairsDB.RetrieveAreaOptions(lIDNr), oArea => new string[] { oArea._strState,
+                oArea._iColor.ToString(), oArea._strHatch });
+        }
+
+        private void chkAreaDefault_CheckedChanged(object sender, EventArgs e)
+        {
+            ShowAreaOptions();
+        }
+
+        private void lvAreaOptions_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            AreaOptions oArea = Chosen<AreaOptions>(lvAreaOptions, null);
+            if (oArea == null)
+                return;
+            tbAreaState.Text = oArea._strState;
+            tbAreaColor.Text = oArea._iColor.ToString();
+            tbAreaHatch.Text = oArea._strHatch;
+        }
+
+        // colour of the field, false with message if not a whole number
+        private bool ReadColor(out int iColor)
+        {
+            if (int.TryParse(tbAreaColor.Text, out iColor))
+                return true;
+            MessageBox.Show("Farbe muss eine ganze Zahl sein");
+            return false;
+        }
+
+        private void btnAreaNew_Click(object sender, EventArgs e)
+        {
+            long lIDNr = OptionsIDNr(chkAreaDefault);
+            int iColor;
+            if (lIDNr < 0)
+                return;
+            if (tbAreaState.Text.Length == 0)
+            {
+                MessageBox.Show("Standstatus muss angegeben werden");
+                return;
+            }
+            if (!ReadColor(out iColor))
+                return;
+            if (_oFairsDB.RetrieveAreaOptions(lIDNr, tbAreaState.Text) != null)
+            {
+                MessageBox.Show("Standstatus " + tbAreaState.Text + " existiert bereits");
+                return;
+            }
+            AreaOptions oArea = new AreaOptions();
+            oArea._lIDNr = lIDNr;
+            oArea._strState = tbAreaState.Text;
+            oArea._iColor = iColor;
+            oArea._strHatch = tbAreaHatch.Text;
+            _oFairsDB.InsertAreaOptions(oArea);
+            ShowAreaOptions();
+        }
+
+        private void btnAreaChange_Click(object sender, EventArgs e)
+        {
+            AreaOptions oArea = Chosen<AreaOptions>(lvAreaOptions, "Kein Standstatus ausgewaehlt");
+            int iColor;
+            if (oArea == null || !ReadColor(out iColor))
+                return;
+            oArea._iColor = iColor;
+            oArea._strHatch = tbAreaHatch.Text;
+            _oFairsDB.UpdateAreaOptions(oArea);
+            ShowAreaOptions();
+        }
+
+        // delete area options, asking if fairs use a default
+        private void btnAreaDelete_Click(object sender, EventArgs e)
+        {
+            AreaOptions oArea = Chosen<AreaOptions>(lvAreaOptions, "Kein Standstatus ausgewaehlt");
+            if (oArea == null || !ConfirmDelete("Standstatus " + oArea._strState,
+                oArea._lIDNr == 0 ? _oFairsDB.RetrieveAreaOptionUsages(oArea._strState).Count : 0))
+                return;
+            _oFairsDB.DeleteAreaOptions(oArea);
+            ShowAreaOptions();
         }
 
         #endregion
