@@ -1,6 +1,8 @@
 using System;
 using System.Data.Odbc;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -15,6 +17,7 @@ namespace CynoVia
         internal PlanningManager _plMan;
         internal FairsDB _oFairsDB;
         internal string _strRoot;
+        private CultureInfo _oCulture = Thread.CurrentThread.CurrentCulture;
 
         public DBTest()
         {
@@ -50,6 +53,7 @@ namespace CynoVia
         public void Dispose()
         {
             _plMan.FinishDBSession();
+            Thread.CurrentThread.CurrentCulture = _oCulture;
         }
     }
 }

@@ -1,11 +1,19 @@
 using System;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using Xunit;
 
 namespace CynoVia
 {
     public class HallsTests : DBTest
     {
+        // halls are written under a comma-decimal locale
+        public HallsTests()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+        }
+
         private Hall NewHall(string strName)
         {
             Hall oHall = new Hall();

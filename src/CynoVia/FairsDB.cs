@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Data.Odbc;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace CynoVia
@@ -218,9 +219,9 @@ namespace CynoVia
         oHall._lIDNr + ",?,?,?," +
         oHall._bWithPrevious + ",?,?,?,'" +
         oHall._dateLastModified + "'," +
-        oHall._dRefX + "," +
-        oHall._dRefY + "," +
-        oHall._dAngle + ")";
+        oHall._dRefX.ToString(CultureInfo.InvariantCulture) + "," +
+        oHall._dRefY.ToString(CultureInfo.InvariantCulture) + "," +
+        oHall._dAngle.ToString(CultureInfo.InvariantCulture) + ")";
       AddParameter(oCommand, oHall._strNumber);
       AddParameter(oCommand, oHall._strName);
       AddParameter(oCommand, oHall._strFileName);
@@ -239,9 +240,9 @@ namespace CynoVia
       oCommand.CommandText = @"UPDATE ""Halle bearbeiten"" SET Bezeichnung=?,Filename=?,[Start mit Vorveranst]=" +
         oHall._bWithPrevious + ",Status=?,Bemerkung=?,Bearbeiter=?,LastModifiedAt='" +
         oHall._dateLastModified + "',RefX=" +
-        oHall._dRefX + ",RefY=" +
-        oHall._dRefY + ",Winkel=" +
-        oHall._dAngle + " WHERE IDNr=" +
+        oHall._dRefX.ToString(CultureInfo.InvariantCulture) + ",RefY=" +
+        oHall._dRefY.ToString(CultureInfo.InvariantCulture) + ",Winkel=" +
+        oHall._dAngle.ToString(CultureInfo.InvariantCulture) + " WHERE IDNr=" +
         oHall._lIDNr + " AND HallenNr=?";
       AddParameter(oCommand, oHall._strName);
       AddParameter(oCommand, oHall._strFileName);
@@ -337,9 +338,9 @@ namespace CynoVia
     {
       OdbcCommand oCommand = _oDB._oConnection.CreateCommand();
       oCommand.CommandText = @"INSERT INTO ""Hallensaetze"" (HallenNr,Bezeichnung,Filename,[Eigenschaft 1],Hallensatz,RefX,RefY,Winkel) VALUES (?,?,?,?,'1'," +
-        oHall._dRefX + "," +
-        oHall._dRefY + "," +
-        oHall._dAngle + ")";
+        oHall._dRefX.ToString(CultureInfo.InvariantCulture) + "," +
+        oHall._dRefY.ToString(CultureInfo.InvariantCulture) + "," +
+        oHall._dAngle.ToString(CultureInfo.InvariantCulture) + ")";
       AddParameter(oCommand, oHall._strNumber);
       AddParameter(oCommand, oHall._strName);
       AddParameter(oCommand, oHall._strFileName);
@@ -354,9 +355,9 @@ namespace CynoVia
     {
       OdbcCommand oCommand = _oDB._oConnection.CreateCommand();
       oCommand.CommandText = @"UPDATE ""Hallensaetze"" SET Bezeichnung=?,Filename=?,[Eigenschaft 1]=?,Hallensatz='1',RefX=" +
-        oHall._dRefX + ",RefY=" +
-        oHall._dRefY + ",Winkel=" +
-        oHall._dAngle + " WHERE HallenSatz = '1' AND HallenNr=?";
+        oHall._dRefX.ToString(CultureInfo.InvariantCulture) + ",RefY=" +
+        oHall._dRefY.ToString(CultureInfo.InvariantCulture) + ",Winkel=" +
+        oHall._dAngle.ToString(CultureInfo.InvariantCulture) + " WHERE HallenSatz = '1' AND HallenNr=?";
       AddParameter(oCommand, oHall._strName);
       AddParameter(oCommand, oHall._strFileName);
       AddParameter(oCommand, oHall._strRemark);
