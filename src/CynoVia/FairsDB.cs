@@ -206,9 +206,8 @@ namespace CynoVia
     {
       OdbcCommand oCommand = _oDB._oConnection.CreateCommand();
       oCommand.CommandText = "SELECT * FROM \"Halle bearbeiten\" WHERE IDNr = " + lIDNr;
-      LinkedList<Hall> list = RetrieveHalls(oCommand);
 
-      return list;
+      return RetrieveHalls(oCommand);
     }
 
     // write new hall usage
@@ -546,7 +545,7 @@ namespace CynoVia
     internal LinkedList<Fair> RetrieveFairs(string strCode, bool bExact)
     {
       OdbcCommand oCommand = _oDB._oConnection.CreateCommand();
-      String strMatch = bExact ? "=" : "LIKE"; ;
+      string strMatch = bExact ? "=" : "LIKE";
       oCommand.CommandText = "SELECT * FROM \"Veranstaltung Allgemeine Daten\" WHERE Kostentraeger " + strMatch + " ?";
       AddParameter(oCommand, strCode);
       return RetrieveFairs(oCommand);
@@ -915,7 +914,7 @@ namespace CynoVia
       string strMessecode = @"AuftragsDb_Tpl";
       ODBCConnectionFair oConnection = new ODBCConnectionFair(strMessecode);
       oConnection.AsTemplate = true;
-      FairDB oTemplate = new FairDB(oConnection);
+      new FairDB(oConnection);
     }
 
     object GetValue(OdbcDataReader reader, int i, object d)
