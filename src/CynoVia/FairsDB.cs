@@ -775,7 +775,7 @@ namespace CynoVia
       // read custom values from a old Veranstaltungsoptionen table
       // use empty string or false as default values
       {
-        Dictionary<int, LinkedList<StandFeature>> sFeatures = new Dictionary<int, LinkedList<StandFeature>>();
+        Dictionary<int, LinkedList<StandFeature>> fairFeatures = new Dictionary<int, LinkedList<StandFeature>>();
         OdbcCommand odbcCmdCol = _oDB._oConnection.CreateCommand();
         odbcCmdCol.CommandText = "SELECT * FROM Veranstaltungsoptionen";
         OdbcDataReader readerCol = odbcCmdCol.ExecuteReader();
@@ -783,9 +783,9 @@ namespace CynoVia
         {
           // zero is fair independent default otherwise use custom values
           int nIDNr = (int)GetValue(readerCol, 0, 0);
-          if (!sFeatures.ContainsKey(nIDNr))
-            sFeatures[nIDNr] = new LinkedList<StandFeature>();
-          LinkedList<StandFeature> list = sFeatures[nIDNr];
+          if (!fairFeatures.ContainsKey(nIDNr))
+            fairFeatures[nIDNr] = new LinkedList<StandFeature>();
+          LinkedList<StandFeature> list = fairFeatures[nIDNr];
           for (int i = 0; i < strFeatures.Length; i++)
           {
             bool bExists = (bool)GetValue(readerCol, i * 3 + 1, false);
@@ -815,9 +815,9 @@ namespace CynoVia
           AddParameter(odbcCmdCol, oFeature._strPlacing);
           odbcCmdCol.ExecuteNonQuery();
         }
-        foreach (int nIDNr in sFeatures.Keys)
+        foreach (int nIDNr in fairFeatures.Keys)
         {
-          LinkedList<StandFeature> list = sFeatures[nIDNr];
+          LinkedList<StandFeature> list = fairFeatures[nIDNr];
           foreach (StandFeature oFeature in list)
           {
             string strSQL = @"INSERT INTO Ausstattungen (IDNr, Ausstattung, Symbol, Position) VALUES ";
@@ -845,16 +845,16 @@ namespace CynoVia
         areaOptions[state] = oArea;
       }
       {
-        Dictionary<int, LinkedList<AreaOptions>> sAreas = new Dictionary<int, LinkedList<AreaOptions>>();
+        Dictionary<int, LinkedList<AreaOptions>> fairAreas = new Dictionary<int, LinkedList<AreaOptions>>();
         OdbcCommand odbcCmdCol = _oDB._oConnection.CreateCommand();
         odbcCmdCol.CommandText = "SELECT * FROM Veranstaltungsoptionen";
         OdbcDataReader readerCol = odbcCmdCol.ExecuteReader();
         while (readerCol.Read())
         {
           int nIDNr = (int)GetValue(readerCol, 0, 0);
-          if (!sAreas.ContainsKey(nIDNr))
-            sAreas[nIDNr] = new LinkedList<AreaOptions>();
-          LinkedList<AreaOptions> list = sAreas[nIDNr];
+          if (!fairAreas.ContainsKey(nIDNr))
+            fairAreas[nIDNr] = new LinkedList<AreaOptions>();
+          LinkedList<AreaOptions> list = fairAreas[nIDNr];
           for (int i = 0; i < states.Length; i++)
           {
             AreaOptions oArea = new AreaOptions();
@@ -879,9 +879,9 @@ namespace CynoVia
           AddParameter(odbcCmdCol, oArea._strHatch);
           odbcCmdCol.ExecuteNonQuery();
         }
-        foreach (int nIDNr in sAreas.Keys)
+        foreach (int nIDNr in fairAreas.Keys)
         {
-          LinkedList<AreaOptions> list = sAreas[nIDNr];
+          LinkedList<AreaOptions> list = fairAreas[nIDNr];
           foreach (AreaOptions oArea in list)
           {
             string strSQL = @"INSERT INTO Flaechendarstellung (IDNr, Standstatus, Farbe, Schraffur) VALUES ";

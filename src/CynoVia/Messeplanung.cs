@@ -191,9 +191,9 @@ namespace CynoVia
 
                 for (int i = 0; i < strItems.Length; i++)
                 {
-                    bool    lExists = (bool) this.GetValue (reader, i * 2 + 1, false);
+                    bool    bExists = (bool) this.GetValue (reader, i * 2 + 1, false);
 
-                    if (lExists)
+                    if (bExists)
                     {
                         StandFeature feature = new StandFeature();
 
@@ -208,9 +208,9 @@ namespace CynoVia
 
             reader.Close();
 
-            foreach (string strOrders in items.Keys)
+            foreach (string strOrderID in items.Keys)
             {
-                LinkedList<StandFeature>    features = items[strOrders];
+                LinkedList<StandFeature>    features = items[strOrderID];
 
                 foreach (StandFeature feature in features)
                 {
@@ -222,7 +222,7 @@ namespace CynoVia
 
                     oCommand.CommandText = strSQL;
                     oCommand.Parameters.Clear();
-                    oCommand.Parameters.AddWithValue("@Auftragsnummer", strOrders);
+                    oCommand.Parameters.AddWithValue("@Auftragsnummer", strOrderID);
                     oCommand.Parameters.AddWithValue("@Ausstattung", feature._strName);
                     oCommand.Parameters.AddWithValue("@Produkt", feature._strProduct);
                     oCommand.ExecuteNonQuery();
